@@ -28,7 +28,7 @@ namespace SDXMigrationTool
 			this.mainform = mainform;
 
             // Préparation des requêtes API
-            API = new APIRequest("https://services.migration.example/sdxmigrationservice/1.0/api", new TimeSpan(0, 0, 15));
+            API = new APIRequest(Environment.GetEnvironmentVariable("SDX_API_URL") ?? "https://services.migration.example/sdxmigrationservice/1.0/api", new TimeSpan(0, 0, 15));
         }
 
         #endregion
